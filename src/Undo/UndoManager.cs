@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Infragistics.Undo
 {
@@ -64,6 +65,111 @@ namespace Infragistics.Undo
 		/// remove their undo item as well.
 		/// </remarks>
 		MergedRemoveUnit = 2,
+	}
+
+	/// <summary>
+	/// Keeps the undo and redo histories of committed transactions and carries them out.
+	/// </summary>
+	public class UndoManager : IUndoTransactionOwner
+	{
+		#region Member Variables
+
+		private Stack<UndoTransaction> _undoHistory = new Stack<UndoTransaction>();
+		private Stack<UndoTransaction> _redoHistory = new Stack<UndoTransaction>();
+		private UndoTransaction _openTransaction;
+
+		#endregion //Member Variables
+
+		#region Methods
+
+		#region StartTransaction
+		/// <summary>
+		/// Opens a top-level transaction; throws <see cref="InvalidOperationException"/> while another one is open.
+		/// </summary>
+		public UndoTransaction StartTransaction()
+		{
+			return new UndoTransaction(this);
+		}
+		#endregion //StartTransaction
+
+		#region Undo
+		/// <summary>
+		/// Undoes the newest transaction of the undo history; returns false when that history is empty.
+		/// </summary>
+		public bool Undo()
+		{
+			return this.Execute(UndoHistoryItemType.Undo);
+		}
+		#endregion //Undo
+
+		#region Redo
+		/// <summary>
+		/// Redoes the newest transaction of the redo history; returns false when that history is empty.
+		/// </summary>
+		public bool Redo()
+		{
+			return this.Execute(UndoHistoryItemType.Redo);
+		}
+		#endregion //Redo
+
+		#region Execute
+		private bool Execute(UndoHistoryItemType itemType)
+		{
+			bool isUndo = itemType == UndoHistoryItemType.Undo;
+			Stack<UndoTransaction> source = isUndo ? _undoHistory : _redoHistory;
+			Stack<UndoTransaction> target = isUndo ? _redoHistory : _undoHistory;
+
+			if (source.Count == 0)
+			{
+				return false;
+			}
+
+			UndoTransaction transaction = source.Pop();
+			transaction.Execute(isUndo ? UndoExecuteReason.Undo : UndoExecuteReason.Redo);
+			target.Push(transaction);
+			return true;
+		}
+		#endregion //Execute
+
+		#endregion //Methods
+
+		#region IUndoTransactionOwner Members
+
+		UndoManager IUndoTransactionOwner.UndoManager
+		{
+			get
+			{
+				return this;
+			}
+		}
+
+		bool IUndoTransactionOwner.OnChildOpened(UndoTransaction child)
+		{
+			if (_openTransaction != null)
+			{
+				return false;
+			}
+
+			_openTransaction = child;
+			return true;
+		}
+
+		void IUndoTransactionOwner.OnChildClosed(UndoTransaction child, UndoTransactionCloseAction closeAction)
+		{
+			_openTransaction = null;
+
+			if (closeAction == UndoTransactionCloseAction.Commit)
+			{
+				_undoHistory.Push(child);
+				_redoHistory.Clear();
+			}
+			else if (closeAction == UndoTransactionCloseAction.Rollback)
+			{
+				child.Execute(UndoExecuteReason.Rollback);
+			}
+		}
+
+		#endregion //IUndoTransactionOwner Members
 	}
 
 	/// <summary>
